@@ -64,7 +64,6 @@ namespace WindowMessaging
 				SetWindowPos(secondWindow, 0, 0, 0, 0, 0, 3);
 				return;
 			}
-			// Start failures are swallowed, so the launcher exits silently.
 			try
 			{
 				ProcessStartInfo processStartInfo = new ProcessStartInfo();
@@ -72,8 +71,9 @@ namespace WindowMessaging
 				processStartInfo.Arguments = StringTable.HLg4jsXMY(192) + id;
 				Process.Start(processStartInfo);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
