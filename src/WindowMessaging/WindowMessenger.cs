@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -19,7 +18,6 @@ namespace WindowMessaging
 		[DllImport("User32.dll", CharSet = CharSet.Auto, EntryPoint = "SetWindowPos")]
 		private static extern int SetWindowPos(int hWnd, int hWndInsertAfter, int x, int y, int width, int height, int flags);
 		[STAThread]
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void Main(string[] args)
 		{
 			Application.EnableVisualStyles();
@@ -76,7 +74,6 @@ namespace WindowMessaging
 				MessageBox.Show(ex.Message);
 			}
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int FindWindowByName(string windowName)
 		{
 			return FindWindow(StringTable.HLg4jsXMY(228), windowName);

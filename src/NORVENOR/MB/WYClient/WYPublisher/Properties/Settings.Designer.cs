@@ -3,17 +3,14 @@ namespace NORVENOR.MB.WYClient.WYPublisher.Properties {
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
 		private static Settings defaultInstance;
 
-		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Settings() {
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static Settings() {
 			defaultInstance = (Settings)global::System.Configuration.SettingsBase.Synchronized(new Settings());
 		}
 
         public static Settings Default {
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return Settings.defaultInstance;
             }
