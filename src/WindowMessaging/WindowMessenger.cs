@@ -44,13 +44,12 @@ namespace WindowMessaging
 			{
 				MessageBox.Show("");
 				byte[] bytes = Encoding.Default.GetBytes(id);
-				int length = bytes.Length;
 				WYClient.COPYDATASTRUCT copyData = default(WYClient.COPYDATASTRUCT);
 				copyData.dwData = (IntPtr)100;
 				copyData.lpData = id;
 				// cbData counts the id's bytes in the system ANSI code page plus one for a
 				// terminating null; a 36-character ASCII id gives 37.
-				copyData.cbData = length + 1;
+				copyData.cbData = bytes.Length + 1;
 				// 74 is WM_COPYDATA; SendMessage blocks until the window handles it, so copyData
 				// stays valid throughout.
 				SendMessage(mainWindow, 74, 1604, ref copyData);
